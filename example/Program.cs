@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Android.Net.Wifi;
 using Plugin.WifiInfo;
 
@@ -16,3 +17,13 @@ foreach (var r in wifi.ScanResults)
 Console.WriteLine($"Best signal: {wifi.BestSignal.Ssid} ({wifi.BestSignal.Level} dBm)");
 var c = wifi.ConnectedWifiInformation;
 Console.WriteLine($"Connected: {c.Ssid} {c.Bssid} {c.Frequency} MHz, IP {c.IPAddress}, MAC {c.MacAddress}, network {c.NetworkId}");
+
+using var changed = new ManualResetEventSlim();
+wifi.SignalStrengthChanged += (sender, e) =>
+{
+    Console.WriteLine(e.GreetingMsg);
+    changed.Set();
+};
+manager.ConnectionInfo.Rssi = -60;
+changed.Wait(5000);
+wifi.Dispose();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.Net.Wifi;
 using Plugin.WifiInfo.Abstractions;
 
@@ -11,10 +12,44 @@ namespace Plugin.WifiInfo
     public class WifiInfoImplementation : BaseWifiInfo
     {
         readonly WifiManager wifiManager;
+        readonly Timer timer;
+        int lastRssi;
+        bool stopped;
 
+        /// <summary>
+        /// Starts watching the connected signal's strength, read about once a second.
+        /// </summary>
         public WifiInfoImplementation(WifiManager wifiManager)
         {
             this.wifiManager = wifiManager;
+            lastRssi = wifiManager.ConnectionInfo.Rssi;
+            timer = new Timer(CheckSignalStrength, null, 1000, 1000);
+        }
+
+        void CheckSignalStrength(object state)
+        {
+            lock (timer)
+            {
+                int rssi = wifiManager.ConnectionInfo.Rssi;
+                if (!stopped && rssi != lastRssi)
+                {
+                    lastRssi = rssi;
+                    OnSignalStrengthChanged(new SignalStrengthChangedEventArgs { GreetingMsg = $"Signal strength changed to {rssi} dBm" });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stops the timer, so no event is raised after this returns.
+        /// </summary>
+        public override void Dispose(bool disposing)
+        {
+            lock (timer)
+            {
+                stopped = true;
+                timer.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         public override IEnumerable<WifiAccessPoinntScanResult> ScanResults =>

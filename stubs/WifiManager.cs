@@ -32,6 +32,7 @@ namespace Android.Net.Wifi
         public int IpAddress { get; set; }
         public string MacAddress { get; set; }
         public int NetworkId { get; set; }
+        public int Rssi { get; set; }
         public string SSID { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Linq;
 using Android.Net.Wifi;
 using Plugin.WifiInfo;
@@ -36,5 +37,19 @@ public class WifiInfoImplementationTests
         manager.ConnectionInfo = new WifiInfo { BSSID = "bb", Frequency = 5180, HiddenSSID = true, IpAddress = 16885952, MacAddress = "02:00:00:00:00:00", NetworkId = 3, SSID = "Office" };
         var i = new WifiInfoImplementation(manager).ConnectedWifiInformation;
         Assert.Equal(("bb", 5180, true, 16885952, "02:00:00:00:00:00", 3, "Office"), (i.Bssid, i.Frequency, i.HiddenSSID, i.IPAddress, i.MacAddress, i.NetworkId, i.Ssid));
+    }
+
+    [Fact]
+    public void SignalStrengthChangedIsRaisedUntilDisposed()
+    {
+        var wifi = new WifiInfoImplementation(manager);
+        var messages = new BlockingCollection<string>();
+        wifi.SignalStrengthChanged += (sender, e) => messages.Add(e.GreetingMsg);
+        manager.ConnectionInfo.Rssi = -60;
+        Assert.True(messages.TryTake(out var message, 5000));
+        Assert.Equal("Signal strength changed to -60 dBm", message);
+        wifi.Dispose();
+        manager.ConnectionInfo.Rssi = -75;
+        Assert.False(messages.TryTake(out _, 2500));
     }
 }
