@@ -14,7 +14,8 @@ foreach (var r in wifi.ScanResults)
 {
     Console.WriteLine($"Scan: {r.Ssid} {r.Bssid} {r.Frequency} MHz {r.Level} dBm");
 }
-Console.WriteLine($"Best signal: {wifi.BestSignal.Ssid} ({wifi.BestSignal.Level} dBm)");
+var best = wifi.BestSignal;
+Console.WriteLine($"Best signal: {best.Ssid} ({best.Level} dBm)");
 var c = wifi.ConnectedWifiInformation;
 Console.WriteLine($"Connected: {c.Ssid} {c.Bssid} {c.Frequency} MHz, IP {c.IPAddress}, MAC {c.MacAddress}, network {c.NetworkId}");
 
